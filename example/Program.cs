@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Windows.Forms;
 
 namespace Example
 {
@@ -20,7 +21,25 @@ namespace Example
                     byte[] bhex = new BinToHex.BinToHex().bin2Bhex(File.ReadAllBytes(args[1]), Convert.ToUInt32(args[2], 16), args.Length < 4 || args[3] != "noext").ToArray();
                     Console.OpenStandardOutput().Write(bhex, 0, bhex.Length);
                     break;
+                case "textbox":
+                    XwTextBox.XwTextBox textBox = new XwTextBox.XwTextBox();
+                    if (args.Length > 1)
+                    {
+                        textBox.CharType = (XwTextBox.CHAR_TYPE)Enum.Parse(typeof(XwTextBox.CHAR_TYPE), args[1]);
+                    }
+                    show(textBox);
+                    break;
             }
+        }
+
+        /// <summary>
+        /// 在窗口中显示控件
+        /// </summary>
+        private static void show(Control control)
+        {
+            Form form = new Form();
+            form.Controls.Add(control);
+            Application.Run(form);
         }
     }
 }

@@ -36,7 +36,7 @@ namespace XwTextBox
             {
                 case CHAR_TYPE.HEX:
                     {
-                        if ((c >= '0') && (c <= '9'))
+                        if (((c >= '0') && (c <= '9')) || char.IsControl(c))
                         {
                             e.Handled = false;
                             // This break leaves the switch section, so the Handled = true below is
@@ -50,14 +50,14 @@ namespace XwTextBox
                             break;
                         }
 
-                        // Setting Handled to true drops the character before it reaches the text,
-                        // including control keys such as Backspace.
+                        // Setting Handled to true drops the character before it reaches the text;
+                        // control keys such as Backspace have passed with the digits above.
                         e.Handled = true;
                     } break;
 
                 case CHAR_TYPE.DEC:
                     {
-                        if ((c >= '0') && (c <= '9'))
+                        if (((c >= '0') && (c <= '9')) || char.IsControl(c))
                         {
                             e.Handled = false;
                             break;

@@ -29,6 +29,12 @@ namespace Example
                     }
                     show(textBox);
                     break;
+                case "externtools":
+                    ExternTools.UserExternTools externTools = new ExternTools.UserExternTools();
+                    externTools.init();
+                    externTools.Dock = DockStyle.Fill;
+                    show(externTools);
+                    break;
             }
         }
 

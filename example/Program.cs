@@ -35,6 +35,17 @@ namespace Example
                     externTools.Dock = DockStyle.Fill;
                     show(externTools);
                     break;
+                case "driver":
+                    DriverInstaller.Stm8ProgDriverInstaller installer = new DriverInstaller.Stm8ProgDriverInstaller();
+                    installer.infName = args[1];
+                    Console.WriteLine("autoFindInf: " + installer.autoFindInf() + ", vid " + installer.vid.ToString("X4") + ", pid " + installer.pid.ToString("X4"));
+                    Console.WriteLine("shouldInstallDriver: " + installer.shouldInstallDriver());
+                    if (args.Length > 2)
+                    {
+                        Console.WriteLine("installDriver: " + installer.installDriver(args[2]));
+                        Console.WriteLine("shouldInstallDriver: " + installer.shouldInstallDriver());
+                    }
+                    break;
             }
         }
 

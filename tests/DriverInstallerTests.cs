@@ -76,21 +76,21 @@ namespace Tests
             Assert.Equal(Application.StartupPath + "\\test-libusb0.inf", installer.infFilePath);
         }
 
+        private static void checkKeepsOneTo65535(Action<int> set, Func<int> get)
+        {
+            set(1);
+            set(0);
+            Assert.Equal(1, get());
+            set(65535);
+            set(65536);
+            Assert.Equal(65535, get());
+        }
+
         [Fact]
         public void VidAndPidKeepOnlyOneTo65535()
         {
-            installer.vid = 1;
-            installer.vid = 0;
-            Assert.Equal(1, installer.vid);
-            installer.vid = 65535;
-            installer.vid = 65536;
-            Assert.Equal(65535, installer.vid);
-            installer.pid = 1;
-            installer.pid = 0;
-            Assert.Equal(1, installer.pid);
-            installer.pid = 65535;
-            installer.pid = 65536;
-            Assert.Equal(65535, installer.pid);
+            checkKeepsOneTo65535(value => installer.vid = value, () => installer.vid);
+            checkKeepsOneTo65535(value => installer.pid = value, () => installer.pid);
         }
 
         [Fact]

@@ -107,12 +107,12 @@ namespace InfWizard
             }
             Match service = inf.Select(line => Regex.Match(line, @"^\s*AddService\s*=\s*([^,\s]+)", RegexOptions.IgnoreCase)).FirstOrDefault(m => m.Success);
             List<string> nodes = WizardClassHelpers.DeviceSelectionHelper.readNodes();
-            int node = nodes.FindIndex(line => string.Equals(line.Split(' ')[0], deviceId, StringComparison.OrdinalIgnoreCase));
+            int node = nodes.FindIndex(line => string.Equals(new WizardClassHelpers.DeviceItem(line).deviceId, deviceId, StringComparison.OrdinalIgnoreCase));
             if (service == null || node < 0)
             {
                 return false;
             }
-            nodes[node] = nodes[node].Split(' ')[0] + " " + service.Groups[1].Value;
+            nodes[node] = new WizardClassHelpers.DeviceItem(nodes[node]).deviceId + " " + service.Groups[1].Value;
             File.WriteAllLines(WizardClassHelpers.DeviceSelectionHelper.devicesFile, nodes);
             return true;
         }

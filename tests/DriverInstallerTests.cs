@@ -9,8 +9,7 @@ namespace Tests
 {
     /// <summary>
     /// The device nodes are a file of the test's own that USB_DEVICES names; the INF lies where
-    /// autoFindInf looks for it, in Application.StartupPath, and is deleted after each test. Each
-    /// INF has a name of its own, as autoFindInf leaves the file it read open.
+    /// autoFindInf looks for it, in Application.StartupPath, and is deleted after each test.
     /// </summary>
     public class DriverInstallerTests : IDisposable
     {

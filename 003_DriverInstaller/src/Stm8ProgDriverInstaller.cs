@@ -127,7 +127,7 @@ namespace DriverInstaller
                 // Assumes the driver file named by infName sits in the application's startup
                 // folder.
                 infFilePath=Application.StartupPath + "\\" + infName;
-                string contents= new StreamReader(infFilePath).ReadToEnd().ToUpper();
+                string contents= File.ReadAllText(infFilePath).ToUpper();
                 System.Text.RegularExpressions.Regex Regex = new System.Text.RegularExpressions.Regex("VID_[A-Z0-9_][A-Z0-9_][A-Z0-9_][A-Z0-9_]");
                 // Takes the first "VID_" match in the upper-cased file and parses its four
                 // characters as hex, so "VID_0483" gives 0x0483 = 1155. A non-hex character such

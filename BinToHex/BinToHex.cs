@@ -17,7 +17,7 @@ namespace BinToHex
         /// End-of-file record (count 00, type 01) with its checksum FF already included, so it is
         /// appended without going through lineWithCheckSum.
         /// </summary>
-        private const string END_LIND = ":00000001FF";//文件尾标识
+        private const string END_LINE = ":00000001FF";//文件尾标识
         /// <summary>
         /// 字符串求和校验
         /// </summary>
@@ -124,7 +124,7 @@ namespace BinToHex
                             lineContent = lineWithCheckSum(lineContent);
                             hexList.Add(lineContent);//保存已有数据行
                         }
-                        hexList.Add(END_LIND);//添加文件尾行
+                        hexList.Add(END_LINE);//添加文件尾行
 
                         foreach (string line in hexList)
                         {

@@ -165,8 +165,7 @@ namespace BinToHex
                 bhex.Add(Convert.ToByte(':'));
                 for (int j = 1; j < hexStrings[i].Length; j+=2)
                 {
-                    string temStr = hexStrings[i].Substring(j, 2);
-                    bhex.Add(Convert.ToByte(temStr, 16));
+                    bhex.Add(Convert.ToByte(hexStrings[i].Substring(j, 2), 16));
                 }
             }
             return bhex;

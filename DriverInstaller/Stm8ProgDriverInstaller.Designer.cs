@@ -49,7 +49,7 @@ namespace DriverInstaller
         }
 
         #endregion
-        private InfWizard.DriverInstaller di = new InfWizard.DriverInstaller();
+        private InfWizard.DriverInstaller driverInstaller = new InfWizard.DriverInstaller();
         public string infFilePath = "";
         public string infName = "";
     }

@@ -155,7 +155,7 @@ namespace DriverInstaller
             {
                 return false;
             }
-            return di.driverInstall(deviceId, infFilePath);
+            return driverInstaller.driverInstall(deviceId, infFilePath);
         }
 
     }
